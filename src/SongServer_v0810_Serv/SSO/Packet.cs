@@ -52,7 +52,7 @@ public class PacketPacker : IDisposable
     public void Clear()
     {
         Length = 0;
-        for (int i = 0; i < 512; i++)
+        for (int i = 0; i < Packet.Length; i++)
         {
             Packet[i] = 0;
         }
