@@ -11,15 +11,15 @@ public class PacketPacker : IDisposable
         Packet = new byte[512];
     }
 
-    protected virtual void Dispose(bool disposed)
+    protected virtual void Dispose(bool disposing)
     {
-        if (disposed == true)
+        if (disposing == true)
         {
-            DisposeUnmanaged();
+            DisposeManaged();
         }
     }
 
-    private void DisposeUnmanaged()
+    private void DisposeManaged()
     {
         if (Packet != null)
         {
